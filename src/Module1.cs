@@ -1,6 +1,5 @@
 using Microsoft.VisualBasic;
 using System;
-using System.Data;
 using System.Net.Sockets;
 using System.Text;
 
